@@ -19,8 +19,7 @@ public class Background : UnityEngine.MonoBehaviour
     /// </summary>
     public void SetCheckBoxValue(string myCheckBoxVal)
     {
-        bool allGood = myCheckBoxVal.Equals("back1");
-        if (allGood)
+        if (myCheckBoxVal.Equals("back1"))
         {
             this.gameObject.renderer.material = this.back1;
         }

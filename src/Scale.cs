@@ -13,8 +13,7 @@ public class Scale : UnityEngine.MonoBehaviour
     /// </summary>
     public void Landscape(string landscape)
     {
-        bool cond = landscape.Equals("true");
-        if (cond)
+        if (landscape.Equals("true"))
         {
             this.transform.localScale = new UnityEngine.Vector3(300F, this.transform.localScale.y, 0.1F);
         }
