@@ -14,22 +14,21 @@ public class CamController : UnityEngine.MonoBehaviour
 
     private void FixedUpdate()
     {
-        UnityEngine.Vector3 vector = UnityEngine.Vector3.zero;
-        UnityEngine.Vector3 accelerationValue = UnityEngine.Input.acceleration;
+        UnityEngine.Vector3 drift = UnityEngine.Vector3.zero;
 
         // Only tilt along the device's y axis drives horizontal drift; the camera never moves
         // vertically or in depth here.
-        vector.x = -accelerationValue.y;
+        drift.x = -UnityEngine.Input.acceleration.y;
 
         // Caps tilt strength at length 1 so a hard shake moves no faster than full tilt.
-        if (vector.sqrMagnitude > 1F)
+        if (drift.sqrMagnitude > 1F)
         {
-            vector.Normalize();
+            drift.Normalize();
         }
 
-        vector *= UnityEngine.Time.deltaTime;
+        drift *= UnityEngine.Time.deltaTime;
 
-        this.transform.Translate(vector * this.speed);
+        this.transform.Translate(drift * this.speed);
 
         // Target x maps offset 0..1 onto -15..15 with the default scale 30; 0.5 centres on x 0.
         this.newPosition = new UnityEngine.Vector3((this.camOffsetFactor - 0.5F) * this.scaleFactor, this.transform.position.y, this.transform.position.z);
